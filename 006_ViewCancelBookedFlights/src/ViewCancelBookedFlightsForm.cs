@@ -1,0 +1,308 @@
+namespace ViewCancelBookedFlights
+{
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Windows.Forms;
+    using DataBaseHooks;
+
+    public class ViewCancelBookedFlightsForm : System.Windows.Forms.Form
+    {
+        private System.Windows.Forms.Button getFlightButton;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox reservationNumberTextBox;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button exitFormButton;
+        private System.Windows.Forms.DataGridView flightByReservationNumberDataGrid;
+        private System.Windows.Forms.DataGridView customerFlightsDataGrid;
+        private System.Windows.Forms.GroupBox groupBox2;
+
+        private int reservationNumber;
+
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        /// <summary>
+        /// Created with the form and used for both the schedule lookup and the cancellation.
+        /// </summary>
+        public DataBaseHooks.DataClass dataAccessObject = new DataBaseHooks.DataClass();
+        public DataBaseHooks.CustomerData customerAccessObject = new DataBaseHooks.CustomerData();
+        private System.Data.DataSet ds = new System.Data.DataSet();
+        private System.Data.DataSet cs = new System.Data.DataSet();
+
+        public ViewCancelBookedFlightsForm()
+        {
+            //
+            // Required for Windows Form Designer support
+            //
+            InitializeComponent();
+        }
+
+      /// <summary>
+      /// Clean up any resources being used.
+      /// </summary>
+      protected override void Dispose( bool disposing )
+      {
+          // The data access objects and data sets are not released here; only designer components
+          // are disposed.
+          if( disposing )
+          {
+              if (components != null) 
+              {
+                  components.Dispose();
+              }
+          }
+          base.Dispose( disposing );
+      }
+
+        private void InitializeComponent()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ViewCancelBookedFlightsForm));
+            this.getFlightButton = new System.Windows.Forms.Button();
+            this.label1 = new System.Windows.Forms.Label();
+            this.reservationNumberTextBox = new System.Windows.Forms.TextBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.flightByReservationNumberDataGrid = new System.Windows.Forms.DataGridView();
+            this.customerFlightsDataGrid = new System.Windows.Forms.DataGridView();
+            this.button1 = new System.Windows.Forms.Button();
+            this.exitFormButton = new System.Windows.Forms.Button();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.flightByReservationNumberDataGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.customerFlightsDataGrid)).BeginInit();
+            this.groupBox2.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // getFlightButton
+            // 
+            this.getFlightButton.Location = new System.Drawing.Point(466, 6);
+            this.getFlightButton.Name = "getFlightButton";
+            this.getFlightButton.Size = new System.Drawing.Size(75, 23);
+            this.getFlightButton.TabIndex = 0;
+            this.getFlightButton.Text = "Get Flight";
+            this.getFlightButton.UseVisualStyleBackColor = true;
+            this.getFlightButton.Click += new System.EventHandler(this.getFlightButton_Click);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(188, 9);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(132, 13);
+            this.label1.TabIndex = 1;
+            this.label1.Text = "Flight Reservation Number";
+            // 
+            // reservationNumberTextBox
+            // 
+            this.reservationNumberTextBox.Location = new System.Drawing.Point(326, 6);
+            this.reservationNumberTextBox.Name = "reservationNumberTextBox";
+            this.reservationNumberTextBox.Size = new System.Drawing.Size(127, 20);
+            this.reservationNumberTextBox.TabIndex = 2;
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Controls.Add(this.flightByReservationNumberDataGrid);
+            this.groupBox1.Location = new System.Drawing.Point(12, 35);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(762, 138);
+            this.groupBox1.TabIndex = 3;
+            this.groupBox1.TabStop = false;
+            this.groupBox1.Text = "Flight Information";
+            // 
+            // flightByReservationNumberDataGrid
+            // 
+            this.flightByReservationNumberDataGrid.AllowUserToAddRows = false;
+            this.flightByReservationNumberDataGrid.AllowUserToDeleteRows = false;
+            this.flightByReservationNumberDataGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.flightByReservationNumberDataGrid.Location = new System.Drawing.Point(3, 32);
+            this.flightByReservationNumberDataGrid.Name = "flightByReservationNumberDataGrid";
+            this.flightByReservationNumberDataGrid.Size = new System.Drawing.Size(759, 92);
+            this.flightByReservationNumberDataGrid.TabIndex = 0;
+            // 
+            // customerFlightsDataGrid
+            // 
+            this.customerFlightsDataGrid.AllowUserToAddRows = false;
+            this.customerFlightsDataGrid.AllowUserToDeleteRows = false;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.customerFlightsDataGrid.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.customerFlightsDataGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.customerFlightsDataGrid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.customerFlightsDataGrid.Location = new System.Drawing.Point(0, 29);
+            this.customerFlightsDataGrid.Name = "customerFlightsDataGrid";
+            this.customerFlightsDataGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.customerFlightsDataGrid.Size = new System.Drawing.Size(759, 82);
+            this.customerFlightsDataGrid.StandardTab = true;
+            this.customerFlightsDataGrid.TabIndex = 50;
+            // 
+            // button1
+            // 
+            this.button1.Location = new System.Drawing.Point(29, 328);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(111, 23);
+            this.button1.TabIndex = 0;
+            this.button1.Text = "Cancel Flight";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // exitFormButton
+            // 
+            this.exitFormButton.Location = new System.Drawing.Point(684, 328);
+            this.exitFormButton.Name = "exitFormButton";
+            this.exitFormButton.Size = new System.Drawing.Size(75, 23);
+            this.exitFormButton.TabIndex = 4;
+            this.exitFormButton.Text = "Exit ";
+            this.exitFormButton.UseVisualStyleBackColor = true;
+            this.exitFormButton.Click += new System.EventHandler(this.exitFormButton_Click);
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.Controls.Add(this.customerFlightsDataGrid);
+            this.groupBox2.Location = new System.Drawing.Point(15, 179);
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.Size = new System.Drawing.Size(759, 132);
+            this.groupBox2.TabIndex = 51;
+            this.groupBox2.TabStop = false;
+            this.groupBox2.Text = "Customer Information";
+            // 
+            // ViewCancelBookedFlightsForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(786, 355);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.exitFormButton);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.reservationNumberTextBox);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.getFlightButton);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Name = "ViewCancelBookedFlightsForm";
+            this.Text = "View or Cancel Booked Flights - Airline Reservation System";
+            this.groupBox1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.flightByReservationNumberDataGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.customerFlightsDataGrid)).EndInit();
+            this.groupBox2.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        private void exitFormButton_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void getFlightButton_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                // Convert.ToInt32 throws on non-numeric text or a value outside the int range;
+                // empty text also throws, but a null string would give 0.
+                reservationNumber = Convert.ToInt32(reservationNumberTextBox.Text);
+            }
+            catch
+            {
+                System.Windows.Forms.MessageBox.Show("Please enter a valid Reservation Number!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // Returning here keeps the last loaded booking and its grids unchanged.
+                return;
+            }
+            try
+            {
+                // Both queries run before either grid is bound, so if either throws, both grids
+                // keep the previous booking's data.
+                cs = customerAccessObject.CustomerInfo(reservationNumber);
+                ds = dataAccessObject.Schedual(reservationNumber);
+                // Only the first table of each result set is shown. The column indexes below
+                // assume its fixed column order, and a result with fewer columns throws and leaves
+                // the grids half styled.
+                flightByReservationNumberDataGrid.DataSource = ds.Tables[0];
+                customerFlightsDataGrid.DataSource = cs.Tables[0];
+                flightByReservationNumberDataGrid.RowHeadersVisible = false;
+                customerFlightsDataGrid.RowHeadersVisible = false;
+
+                // Columns 0 and 10 of the schedule table are hidden from staff, and columns 1 and
+                // 5 get blank headers with narrow widths below.
+                flightByReservationNumberDataGrid.Columns[0].Visible = false;
+                flightByReservationNumberDataGrid.Columns[10].Visible = false;
+
+                // The customer table must have at least 15 columns; 0 and 10 to 14 are hidden.
+                customerFlightsDataGrid.Columns[0].Visible = false;
+                customerFlightsDataGrid.Columns[11].Visible = false;
+                customerFlightsDataGrid.Columns[12].Visible = false;
+                customerFlightsDataGrid.Columns[13].Visible = false;
+                customerFlightsDataGrid.Columns[14].Visible = false;
+                customerFlightsDataGrid.Columns[10].Visible = false;
+                
+                flightByReservationNumberDataGrid.Columns[1].HeaderText = "";
+                flightByReservationNumberDataGrid.Columns[2].HeaderText = "Departing Airport";
+                flightByReservationNumberDataGrid.Columns[3].HeaderText = "Departing Date";
+                flightByReservationNumberDataGrid.Columns[4].HeaderText = "Departing Time";
+                flightByReservationNumberDataGrid.Columns[5].HeaderText = "";
+                flightByReservationNumberDataGrid.Columns[6].HeaderText = "Destination Airport";
+                flightByReservationNumberDataGrid.Columns[7].HeaderText = "Destination Date";
+                flightByReservationNumberDataGrid.Columns[8].HeaderText = "Destination Time";
+                flightByReservationNumberDataGrid.Columns[9].HeaderText = "Status";
+
+                customerFlightsDataGrid.Columns[7].HeaderText = "Seats";
+             
+                flightByReservationNumberDataGrid.Columns[1].Width = 30;
+                flightByReservationNumberDataGrid.Columns[2].Width = 180;
+                flightByReservationNumberDataGrid.Columns[3].Width = 65;
+                flightByReservationNumberDataGrid.Columns[4].Width = 55;
+                flightByReservationNumberDataGrid.Columns[5].Width = 40;
+                flightByReservationNumberDataGrid.Columns[6].Width = 180;
+                flightByReservationNumberDataGrid.Columns[7].Width = 70;
+                flightByReservationNumberDataGrid.Columns[8].Width = 65;
+                flightByReservationNumberDataGrid.Columns[9].Width = 65;
+
+                customerFlightsDataGrid.Columns[1].Width = 60;
+                customerFlightsDataGrid.Columns[2].Width = 60;
+                customerFlightsDataGrid.Columns[5].Width = 40;
+                customerFlightsDataGrid.Columns[7].Width = 50;
+                customerFlightsDataGrid.Columns[8].Width = 70;
+                customerFlightsDataGrid.Columns[9].Width = 60;
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Cancels the booking whose number is currently in the text box, which need not be the
+        /// number last loaded into the grids by Get Flight; the text is parsed again here.
+        /// </summary>
+        private void button1_Click(object sender, System.EventArgs e)
+        {
+            System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Are you sure?", "Cancel your reservation?", MessageBoxButtons.YesNo);
+            if (dr == System.Windows.Forms.DialogResult.Yes)
+            {
+                bool result;
+                try
+                {
+                    // A non-numeric entry throws inside this try, so it is reported as a database
+                    // error rather than as an invalid reservation number.
+                    result = dataAccessObject.CancelReservation(Convert.ToInt32(reservationNumberTextBox.Text));
+                }
+                catch
+                {
+                    result = false;
+                }
+                if (result == true)
+                {
+                    System.Windows.Forms.MessageBox.Show("Reservation Canceled", "Successfully canceled flight reservation!", MessageBoxButtons.OK);
+                    // Update only repaints the grid; the cancelled booking's rows stay shown until
+                    // Get Flight is pressed again.
+                    flightByReservationNumberDataGrid.Update();
+                }
+                else
+                {
+                    System.Windows.Forms.MessageBox.Show("Database error!", "Reservation NOT Canceled", MessageBoxButtons.OK);
+                }
+            }
+        }
+    }
+}
