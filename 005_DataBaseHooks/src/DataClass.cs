@@ -320,7 +320,7 @@ namespace DataBaseHooks
                 // Price is read as text and converted back to decimal, so the conversion follows
                 // the current culture's number format.
                 seatList.Add(new Seat(location, Convert.ToDecimal(price),
-                    Seat.BookingStatus.AVAILABLE));
+                    Seat.BookingStatus.Available));
             }
             myConn.Close();
             // The out list is always assigned, even when success is false.
@@ -339,7 +339,7 @@ namespace DataBaseHooks
             bool success;
             List<Seat> seats = new List<Seat>();
             // Booked status is layered only when the priced seat list loaded; otherwise the caller
-            // gets the list as GetAircraftSeatsWithPrices left it, with every seat AVAILABLE.
+            // gets the list as GetAircraftSeatsWithPrices left it, with every seat Available.
             success = GetAircraftSeatsWithPrices(aircraftTypeIn, out seats);
             if (success)
             {
@@ -356,7 +356,7 @@ namespace DataBaseHooks
                         // booked.
                         if (seat.Location == bookedSeatLoc)
                         {
-                            seat.Status = Seat.BookingStatus.BOOKED;
+                            seat.Status = Seat.BookingStatus.Occupied;
                         }
                     }
                 }

@@ -41,9 +41,9 @@ namespace AirlineReservationSystem.Seating
             Seat seat = ((PictureBox)sender).Tag as Seat;
             if (seat != null)
             {
-                // Only Open and Selected seats show a price. Booked and Reserved seats show just
+                // Only Available and Selected seats show a price. Occupied and Reserved seats show just
                 // the location and status.
-                if (seat.Status == Seat.BookingStatus.Open || seat.Status == Seat.BookingStatus.Selected)
+                if (seat.Status == Seat.BookingStatus.Available || seat.Status == Seat.BookingStatus.Selected)
                 {
                     lblSelectedSeat.Text = String.Format("Seat {0} - {1:C} - {2}", seat.Location, seat.Price, seat.Status.ToString());
                 } else {
@@ -85,11 +85,11 @@ namespace AirlineReservationSystem.Seating
                         //show booking status
                         switch (seat.Status)
                         {
-                            case Seat.BookingStatus.Booked: //occupied
+                            case Seat.BookingStatus.Occupied: //occupied
                                 ((PictureBox)this.Controls[index]).Image = AircraftSeatSelection.Properties.Resources.OccupiedSeat;
                                 tooltip = string.Format("Seat {0} - {1}", seat.Location, seat.Status.ToString());
                                 break;
-                            case Seat.BookingStatus.Open:
+                            case Seat.BookingStatus.Available:
                                 ((PictureBox)this.Controls[index]).Image = AircraftSeatSelection.Properties.Resources.OpenSeat;
                                 tooltip = string.Format("Seat {0} - {1:C} - {2}", seat.Location, seat.Price, seat.Status.ToString());
                                 break;
@@ -166,7 +166,7 @@ namespace AirlineReservationSystem.Seating
                     //if it's selected, unselect it.  Otherwise, display it's occupied message
                     switch (seat.Status)
                     {
-                        case Seat.BookingStatus.Open:
+                        case Seat.BookingStatus.Available:
                             // This changes the caller's Seat in place. Its Status stays changed
                             // even if the dialog is then cancelled.
                             seat.Status = Seat.BookingStatus.Selected;
@@ -176,15 +176,15 @@ namespace AirlineReservationSystem.Seating
                             break;
 
                         case Seat.BookingStatus.Selected:
-                            seat.Status = Seat.BookingStatus.Open;
+                            seat.Status = Seat.BookingStatus.Available;
                             ((PictureBox)sender).Image = AircraftSeatSelection.Properties.Resources.OpenSeat;
                             tooltip = string.Format("Seat {0} - {1:C} - {2}", seat.Location, seat.Price, seat.Status.ToString());
                             toolTipper.SetToolTip((PictureBox)sender, tooltip);
                             break;
 
-                        // Booked, Reserved and any other status all show the occupied message and
+                        // Occupied, Reserved and any other status all show the occupied message and
                         // leave the status unchanged.
-                        case Seat.BookingStatus.Booked:
+                        case Seat.BookingStatus.Occupied:
                         default:
                             MessageBox.Show("Sorry, that seat is already occupied by another passenger.  Please choose another seat.", "Seat unavailable", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             lblSelectedSeat.Text = "";
@@ -195,7 +195,7 @@ namespace AirlineReservationSystem.Seating
 
                     // The label is rebuilt after the switch so it shows the new status at once,
                     // while the pointer is still over the seat.
-                    if (seat.Status == Seat.BookingStatus.Open || seat.Status == Seat.BookingStatus.Selected)
+                    if (seat.Status == Seat.BookingStatus.Available || seat.Status == Seat.BookingStatus.Selected)
                     {
                         lblSelectedSeat.Text = String.Format("Seat {0} - {1:C} - {2}", seat.Location, seat.Price, seat.Status.ToString());
                     }

@@ -47,7 +47,7 @@ namespace AirlineReservationSystem.Seating
             {
                 // A price is shown only for seats the user can still take or release. Occupied and
                 // other seats show their location and status only.
-                if (seat.Status == Seat.BookingStatus.Open || seat.Status == Seat.BookingStatus.Selected)
+                if (seat.Status == Seat.BookingStatus.Available || seat.Status == Seat.BookingStatus.Selected)
                 {
                     lblSelectedSeat.Text = String.Format("Seat {0} - {1:C} - {2}", seat.Location, seat.Price, seat.Status.ToString());
                 }
@@ -93,7 +93,7 @@ namespace AirlineReservationSystem.Seating
                                 ((PictureBox)this.Controls[index]).Image = Resources.OccupiedSeat;
                                 toolTipMessage = String.Format("Seat {0} - {1}", seat.Location, seat.Status.ToString());
                                 break;
-                            case Seat.BookingStatus.Open:
+                            case Seat.BookingStatus.Available:
                                 ((PictureBox)this.Controls[index]).Image = Resources.OpenSeat;
                                 toolTipMessage = String.Format("Seat {0} - {1:C} - {2}", seat.Location, seat.Price, seat.Status.ToString());
                                 break;
@@ -101,7 +101,7 @@ namespace AirlineReservationSystem.Seating
                                 ((PictureBox)this.Controls[index]).Image = Resources.SelectedSeat;
                                 toolTipMessage = String.Format("Seat {0} - {1:C} - {2}", seat.Location, seat.Price, seat.Status.ToString());
                                 break;
-                            // Catches Reserved and any other status that is not Occupied, Open or
+                            // Catches Reserved and any other status that is not Occupied, Available or
                             // Selected.
                             default:
                                 ((PictureBox)this.Controls[index]).Image = Resources.ReservedSeat;
@@ -182,7 +182,7 @@ namespace AirlineReservationSystem.Seating
                     }
                     switch (seat.Status)
                     {
-                        case Seat.BookingStatus.Open:
+                        case Seat.BookingStatus.Available:
                             // Status is changed before the tooltip is built, so the tooltip shows
                             // the new state.
                             seat.Status = Seat.BookingStatus.Selected;
@@ -191,13 +191,13 @@ namespace AirlineReservationSystem.Seating
                             toolTipper.SetToolTip((PictureBox)sender, toolTipMessage);
                             break;
                         case Seat.BookingStatus.Selected:
-                            // A second click on a selected seat releases it back to Open.
-                            seat.Status = Seat.BookingStatus.Open;
+                            // A second click on a selected seat releases it back to Available.
+                            seat.Status = Seat.BookingStatus.Available;
                             ((PictureBox)sender).Image = Resources.OpenSeat;
                             toolTipMessage = String.Format("Seat {0} - {1:C} - {2}", seat.Location, seat.Price, seat.Status.ToString());
                             toolTipper.SetToolTip((PictureBox)sender, toolTipMessage);
                             break;
-                        // Every status other than Open and Selected lands here, Reserved included,
+                        // Every status other than Available and Selected lands here, Reserved included,
                         // and leaves the seat unchanged.
                         default:
                             MessageBox.Show("Sorry, that seat is already occupied by another passenger.  Please choose another seat.", "Seat unavailable", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -206,7 +206,7 @@ namespace AirlineReservationSystem.Seating
                     ((PictureBox)sender).Tag = seat;
                     // The label is refreshed even after the message box, so it still describes the
                     // clicked seat.
-                    if (seat.Status == Seat.BookingStatus.Open || seat.Status == Seat.BookingStatus.Selected)
+                    if (seat.Status == Seat.BookingStatus.Available || seat.Status == Seat.BookingStatus.Selected)
                     {
                         lblSelectedSeat.Text = String.Format("Seat {0} - {1:C} - {2}", seat.Location, seat.Price, seat.Status.ToString());
                     }
