@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using AirlineReservationSystem.Configuration;
 using Xunit;
 
@@ -8,11 +7,6 @@ namespace Tests
     [Collection("ARS")]
     public class ConfigManagerTests
     {
-        public ConfigManagerTests()
-        {
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-        }
-
         [Fact]
         public void ReadsAndSavesSettingsOfTheMainSection()
         {
