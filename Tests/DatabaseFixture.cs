@@ -4,6 +4,9 @@ using System.IO;
 using DataBaseHooks;
 using Xunit;
 
+// The forms and ARSConfig.xml are shared, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>

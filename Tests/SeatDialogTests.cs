@@ -33,7 +33,7 @@ namespace Tests
             Assert.Equal(Seat.BookingStatus.Available, seats[0].Status);
             Assert.Empty(getSelectedSeats());
 
-            List<string> shown = FormHelper.CloseMessageBoxes(() => FormHelper.Click(FormHelper.Find<PictureBox>(form, "pbxSeat" + seats[1].Location)));
+            List<string> shown = FormHelper.Run(() => FormHelper.Click(FormHelper.Find<PictureBox>(form, "pbxSeat" + seats[1].Location)));
             Assert.Single(shown);
             Assert.Equal(Seat.BookingStatus.Occupied, seats[1].Status);
         }

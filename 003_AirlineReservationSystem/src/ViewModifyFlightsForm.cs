@@ -89,29 +89,7 @@ namespace Airline_Reservation_System
 
             // Set up the DataGridView based on the resultset 
             this.dgdFlightSchedules.DataSource = ds.Tables[0];
-            this.dgdFlightSchedules.RowHeadersVisible = false;
-            // Columns are addressed by position, so the result needs at least 11 columns in this
-            // order. Columns 0 and 10 are hidden, but their cells can still be read.
-            this.dgdFlightSchedules.Columns[0].Visible = false;
-            this.dgdFlightSchedules.Columns[10].Visible = false;
-            this.dgdFlightSchedules.Columns[1].HeaderText = "";
-            this.dgdFlightSchedules.Columns[2].HeaderText = "Departing Airport";
-            this.dgdFlightSchedules.Columns[3].HeaderText = "Departure Date";
-            this.dgdFlightSchedules.Columns[4].HeaderText = "Departure Time";
-            this.dgdFlightSchedules.Columns[5].HeaderText = "";
-            this.dgdFlightSchedules.Columns[6].HeaderText = "Arriving Airport";
-            this.dgdFlightSchedules.Columns[7].HeaderText = "Arrival Date";
-            this.dgdFlightSchedules.Columns[8].HeaderText = "Arrival Time";
-            this.dgdFlightSchedules.Columns[9].HeaderText = "Status";
-            this.dgdFlightSchedules.Columns[1].Width = 40;
-            this.dgdFlightSchedules.Columns[2].Width = 155;
-            this.dgdFlightSchedules.Columns[3].Width = 70;
-            this.dgdFlightSchedules.Columns[4].Width = 65;
-            this.dgdFlightSchedules.Columns[5].Width = 40;
-            this.dgdFlightSchedules.Columns[6].Width = 155;
-            this.dgdFlightSchedules.Columns[7].Width = 70;
-            this.dgdFlightSchedules.Columns[8].Width = 65;
-            this.dgdFlightSchedules.Columns[9].Width = 80;
+            StyleFlightColumns(this.dgdFlightSchedules);
  
  			// Look for no results, see if we should show the grid or not
             this.matchingFlightCount = ds.Tables[0].Rows.Count;
@@ -134,6 +112,37 @@ namespace Airline_Reservation_System
             
             // Let the user know how many flights were found 
             MessageBox.Show(string.Format("{0} matching flights found.",(this.matchingFlightCount>0 ? this.matchingFlightCount.ToString() : "Sorry, no")), "Search results", MessageBoxButtons.OK, (this.matchingFlightCount>0 ? MessageBoxIcon.Information : MessageBoxIcon.Exclamation));
+        }
+
+        /// <summary>
+        /// Styles a grid that shows a flight schedule; the Book a Flight screen styles its own
+        /// grid the same way.
+        /// </summary>
+        internal static void StyleFlightColumns(DataGridView grid)
+        {
+            grid.RowHeadersVisible = false;
+            // Columns are addressed by position, so the result needs at least 11 columns in this
+            // order. Columns 0 and 10 are hidden, but their cells can still be read.
+            grid.Columns[0].Visible = false;
+            grid.Columns[10].Visible = false;
+            grid.Columns[1].HeaderText = "";
+            grid.Columns[2].HeaderText = "Departing Airport";
+            grid.Columns[3].HeaderText = "Departure Date";
+            grid.Columns[4].HeaderText = "Departure Time";
+            grid.Columns[5].HeaderText = "";
+            grid.Columns[6].HeaderText = "Arriving Airport";
+            grid.Columns[7].HeaderText = "Arrival Date";
+            grid.Columns[8].HeaderText = "Arrival Time";
+            grid.Columns[9].HeaderText = "Status";
+            grid.Columns[1].Width = 40;
+            grid.Columns[2].Width = 155;
+            grid.Columns[3].Width = 70;
+            grid.Columns[4].Width = 65;
+            grid.Columns[5].Width = 40;
+            grid.Columns[6].Width = 155;
+            grid.Columns[7].Width = 70;
+            grid.Columns[8].Width = 65;
+            grid.Columns[9].Width = 80;
         }
 
         private void chkDepartingDate_CheckedChanged(object sender, EventArgs e)

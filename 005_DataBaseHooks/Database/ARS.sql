@@ -220,7 +220,9 @@ $$;
 CREATE FUNCTION dbo."spUpdateSchedualStatus"(SchedualID int, Status text)
 RETURNS void LANGUAGE plpgsql SECURITY DEFINER AS $$
 BEGIN
-    INSERT INTO dbo.flight_status (description) VALUES (Status) ON CONFLICT DO NOTHING;
+    -- A status that is not listed yet is added, keeping the ids without gaps (see spFlightStatus).
+    INSERT INTO dbo.flight_status (description)
+    SELECT Status WHERE NOT EXISTS (SELECT 1 FROM dbo.flight_status WHERE description = Status);
     UPDATE dbo.schedule SET status_id = (SELECT status_id FROM dbo.flight_status WHERE description = Status)
     WHERE schedule_id = SchedualID;
 END
@@ -246,6 +248,8 @@ RETURNS TABLE ("State" text) LANGUAGE sql STABLE SECURITY DEFINER AS $$
     SELECT state_code::text FROM dbo.us_state ORDER BY state_code
 $$;
 
+-- In id order: the ids run from 1 without gaps, so a status's place in this list, counted from 1,
+-- is the number that spAppendSchedual takes.
 CREATE FUNCTION dbo."spFlightStatus"()
 RETURNS TABLE ("Status" text) LANGUAGE sql STABLE SECURITY DEFINER AS $$
     SELECT description FROM dbo.flight_status ORDER BY status_id
