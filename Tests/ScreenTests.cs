@@ -67,6 +67,8 @@ namespace Tests
                 Assert.Equal(new[] { "Search results: 1 matching flights found." }, shown);
                 DataGridView grid = FormHelper.Find<DataGridView>(form, "dgdFlightSchedules");
                 Assert.Equal(flight[0], grid.Rows[0].Cells["ID"].Value);
+                Assert.False(grid.Columns[0].Visible);
+                Assert.Equal("Departing Airport", grid.Columns[2].HeaderText);
 
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 status.SelectedItem = "Delayed";

@@ -21,6 +21,8 @@ namespace Tests
         private static void ChooseSeats(Form form, List<Seat> seats, System.Action<List<Seat>> setSeatData, System.Func<List<Seat>> getSelectedSeats)
         {
             setSeatData(seats);
+            // The emptied info label keeps its size, or Mono hides the seat boxes behind the plan.
+            Assert.True(FormHelper.Find<Label>(form, "lblSelectedSeat").Width > 0);
             Assert.Equal(Colour(form, "pbxLegendOpenSeat"), Colour(form, "pbxSeat" + seats[0].Location));
             Assert.Equal(Colour(form, "pbxLegendOccupiedSeat"), Colour(form, "pbxSeat" + seats[1].Location));
 

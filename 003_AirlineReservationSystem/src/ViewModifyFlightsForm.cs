@@ -89,7 +89,6 @@ namespace Airline_Reservation_System
 
             // Set up the DataGridView based on the resultset 
             this.dgdFlightSchedules.DataSource = ds.Tables[0];
-            StyleFlightColumns(this.dgdFlightSchedules);
  
  			// Look for no results, see if we should show the grid or not
             this.matchingFlightCount = ds.Tables[0].Rows.Count;
@@ -109,6 +108,9 @@ namespace Airline_Reservation_System
             	this.dgdFlightSchedules.Visible = false;
             	this.lblNewFlightStatus.Enabled = false;
             }
+            // Styled once the grid's visibility is settled: Mono rebuilds the columns of a hidden
+            // grid when it is shown.
+            StyleFlightColumns(this.dgdFlightSchedules);
             
             // Let the user know how many flights were found 
             MessageBox.Show(string.Format("{0} matching flights found.",(this.matchingFlightCount>0 ? this.matchingFlightCount.ToString() : "Sorry, no")), "Search results", MessageBoxButtons.OK, (this.matchingFlightCount>0 ? MessageBoxIcon.Information : MessageBoxIcon.Exclamation));
