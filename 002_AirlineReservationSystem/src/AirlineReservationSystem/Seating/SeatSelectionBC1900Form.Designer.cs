@@ -164,9 +164,9 @@ namespace AirlineReservationSystem.Seating
             this.lblSelectedSeat.Location = new System.Drawing.Point(439, 358);
             this.lblSelectedSeat.Name = "lblSelectedSeat";
             this.lblSelectedSeat.Size = new System.Drawing.Size(117, 20);
-            // Kept at its designed size when the text is empty: under Mono a label that shrinks to
+            // Never narrower than a pixel, even with no text: under Mono a label that shrinks to
             // nothing leaves the seat boxes added before it behind the seating plan.
-            this.lblSelectedSeat.MinimumSize = new System.Drawing.Size(117, 20);
+            this.lblSelectedSeat.MinimumSize = new System.Drawing.Size(1, 0);
             this.lblSelectedSeat.TabIndex = 253;
             this.lblSelectedSeat.Text = "(seat info label)";
             // 

@@ -416,9 +416,9 @@ namespace AirlineReservationSystem.Seating
             lblSelectedSeat.Location = new Point(693, 378);
             lblSelectedSeat.Name = "lblSelectedSeat";
             lblSelectedSeat.Size = new Size(117, 20);
-            // Kept at its designed size when the text is empty: under Mono a label that shrinks to
+            // Never narrower than a pixel, even with no text: under Mono a label that shrinks to
             // nothing leaves the seat boxes added before it behind the seating plan.
-            lblSelectedSeat.MinimumSize = new Size(117, 20);
+            lblSelectedSeat.MinimumSize = new Size(1, 0);
             lblSelectedSeat.TabIndex = 81;
             lblSelectedSeat.Text = "(seat info label)";
             // 
