@@ -40,6 +40,7 @@ namespace Tests
                 foreach (Form f in Application.OpenForms) if (seen.Add(f)) open.Add(f);
                 foreach (Form f in open)
                 {
+                    // Mono's message box is a form that keeps its text in msgbox_text.
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (text != null)
                     {
