@@ -41,7 +41,7 @@ class SqlError : Exception
 
 class Session
 {
-    static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };   // SQL_Latin1_General_CP1_CI_AS
+    internal static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };   // SQL_Latin1_General_CP1_CI_AS
     const string Name = @"\[((?:[^\]]|\]\])*)\]";
     const string Literal = @"'((?:[^']|'')*)'";
 
@@ -595,7 +595,7 @@ class TokenWriter : BinaryWriter
             default:
                 Write((byte)0xE7);
                 Write((ushort)8000);
-                Write(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
+                Write(Session.Collation);
                 break;
         }
     }
