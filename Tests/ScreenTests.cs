@@ -85,6 +85,8 @@ namespace Tests
             int reservation = dc.AddReservation("Cy", "Ng", "2 Elm St", "Detroit", "MI", "555-0101", 2, 560, "4000000000000002", (int)flight[0]);
             dc.AppendManifest((int)flight[0], reservation, "21E");
             dc.AppendManifest((int)flight[0], reservation, "21F");
+            int other = dc.AddReservation("Di", "Ro", "4 Elm St", "Detroit", "MI", "555-0102", 1, 280, "4000000000000003", (int)flight[0]);
+            dc.AppendManifest((int)flight[0], other, "22A");
             using (ViewCancelBookedFlightsForm form = new ViewCancelBookedFlightsForm())
             {
                 form.Show();
@@ -104,11 +106,16 @@ namespace Tests
                 Assert.Equal("Seats", customers.Columns[7].HeaderText);
                 Assert.Equal(2, customers.Rows[0].Cells[7].Value);
 
+                // An unknown number is reported, and Cancel Flight still cancels the booking shown.
+                number.Text = "999999";
+                Assert.Equal(new[] { "Error: Reservation Number not found or database error!" }, FormHelper.Run(() => FormHelper.Click(getFlight)));
+                number.Text = other.ToString();
                 List<string> shown = FormHelper.Run(() => FormHelper.Click(FormHelper.Find<Button>(form, "button1")));
                 Assert.Equal(new[] { "Cancel your reservation?: Are you sure?", "Successfully canceled flight reservation!: Reservation Canceled" }, shown);
             }
             Assert.False(dc.isSeatBooked((int)flight[0], "21E"));
             Assert.Empty(new CustomerData().CustomerSeats(reservation));
+            Assert.True(dc.isSeatBooked((int)flight[0], "22A"));
         }
 
         [Theory]

@@ -198,11 +198,12 @@ namespace ViewCancelBookedFlights
 
         private void getFlightButton_Click(object sender, System.EventArgs e)
         {
+            int number;
             try
             {
                 // Convert.ToInt32 throws on non-numeric text or a value outside the int range;
                 // empty text also throws, but a null string would give 0.
-                reservationNumber = Convert.ToInt32(reservationNumberTextBox.Text);
+                number = Convert.ToInt32(reservationNumberTextBox.Text);
             }
             catch
             {
@@ -214,13 +215,15 @@ namespace ViewCancelBookedFlights
             {
                 // Both queries run before either grid is bound, so if either throws, both grids
                 // keep the previous booking's data.
-                cs = customerAccessObject.CustomerInfo(reservationNumber);
-                ds = dataAccessObject.Schedual(reservationNumber);
+                cs = customerAccessObject.CustomerInfo(number);
+                ds = dataAccessObject.Schedual(number);
                 // Only the first table of each result set is shown. The column indexes below
-                // assume its fixed column order, and a result with fewer columns throws and leaves
-                // the grids half styled.
+                // assume its fixed column order, and a result with fewer columns throws, which is
+                // reported below.
                 flightByReservationNumberDataGrid.DataSource = ds.Tables[0];
                 customerFlightsDataGrid.DataSource = cs.Tables[0];
+                // The booking now in the grids is the one Cancel Flight cancels.
+                reservationNumber = number;
                 flightByReservationNumberDataGrid.RowHeadersVisible = false;
                 customerFlightsDataGrid.RowHeadersVisible = false;
 
@@ -268,12 +271,14 @@ namespace ViewCancelBookedFlights
             }
             catch
             {
+                // An unknown reservation number throws in CustomerInfo, as does a database error.
+                System.Windows.Forms.MessageBox.Show("Reservation Number not found or database error!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
         /// <summary>
-        /// Cancels the booking whose number is currently in the text box, which need not be the
-        /// number last loaded into the grids by Get Flight; the text is parsed again here.
+        /// Cancels the booking last loaded into the grids by Get Flight, whatever the text box
+        /// holds now.
         /// </summary>
         private void button1_Click(object sender, System.EventArgs e)
         {
@@ -283,9 +288,7 @@ namespace ViewCancelBookedFlights
                 bool result;
                 try
                 {
-                    // A non-numeric entry throws inside this try, so it is reported as a database
-                    // error rather than as an invalid reservation number.
-                    result = dataAccessObject.CancelReservation(Convert.ToInt32(reservationNumberTextBox.Text));
+                    result = dataAccessObject.CancelReservation(reservationNumber);
                 }
                 catch
                 {
