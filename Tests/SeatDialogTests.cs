@@ -56,13 +56,10 @@ namespace Tests
         [Fact]
         public void BC1900DialogDrawsAndChoosesSeats()
         {
+            // Seat boxes left out of the list keep the designer's string Tags, which GetSelectedSeats passes over.
+            List<Seat> seats = new List<Seat> { new Seat("9B", 80m, Seat.BookingStatus.Available), new Seat("1C", 120m, Seat.BookingStatus.Occupied) };
             using (SeatSelectionBC1900Form form = new SeatSelectionBC1900Form())
             {
-                // This dialog's GetSelectedSeats needs every seat box filled, as the booking screen fills them.
-                List<Seat> seats = new List<Seat> { new Seat("9B", 80m, Seat.BookingStatus.Available), new Seat("1C", 120m, Seat.BookingStatus.Occupied) };
-                foreach (Control c in form.Controls)
-                    if (c.Name.StartsWith("pbxSeat") && c.Name != "pbxSeat9B" && c.Name != "pbxSeat1C")
-                        seats.Add(new Seat(c.Name.Substring(7), 80m, Seat.BookingStatus.Available));
                 form.Show();
                 Application.DoEvents();
                 Assert.Equal("", FormHelper.Find<Label>(form, "lblSelectedSeat").Text);

@@ -12,14 +12,15 @@ namespace AirlineReservationSystem.Seating
         private IContainer components = null;
 
         /// <summary>
-        /// This tooltip is created in code and is not added to components, so Dispose does not
-        /// reach it. Every seat box's tooltip text goes through this instance.
+        /// This tooltip is created in code and added to components, so Dispose releases it.
+        /// Every seat box's tooltip text goes through this instance.
         /// </summary>
         ToolTip toolTipper = new ToolTip();
 
         public SeatSelectionBC1900Form()
         {
             InitializeComponent();
+            components.Add(toolTipper);
         }
 
         /// <summary>
@@ -130,9 +131,8 @@ namespace AirlineReservationSystem.Seating
                     if (control.Name.StartsWith("pbxSeat"))
                     {
                         // Only boxes that received a Seat from SetSeatData get here. A string Tag
-                        // left by the designer would fail this cast, so SetSeatData must cover
-                        // every seat box before this is called.
-                        if (control.Tag != null)
+                        // left by the designer on a box that SetSeatData did not cover is passed over.
+                        if (control.Tag is Seat)
                         {
                             Seat seat = (Seat)((PictureBox)control).Tag;
                             // The status is read from the same Seat object the caller passed in,

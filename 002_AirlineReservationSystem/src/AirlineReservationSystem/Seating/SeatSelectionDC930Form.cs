@@ -29,6 +29,8 @@ namespace AirlineReservationSystem.Seating
         public SeatSelectionDC930Form()
         {
             InitializeComponent();
+            // Added to components, so the form's Dispose releases the tooltip too.
+            components.Add(toolTipper);
         }
 
         private void Form1_Load(object sender, EventArgs e)
