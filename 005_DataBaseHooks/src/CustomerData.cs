@@ -137,17 +137,21 @@ namespace DataBaseHooks
 
             // run it
             conn.Open();
-            // An exception while reading leaves the reader and connection open, because the closes
-            // below run only on success.
-            SqlDataReader myReader = spCustomerSeatCmd.ExecuteReader();
-
-            while(myReader.Read())
+            try
             {
-                mySeats.Add(myReader.GetValue(0));
-            }
+                SqlDataReader myReader = spCustomerSeatCmd.ExecuteReader();
 
-            myReader.Close();
-            conn.Close();
+                while(myReader.Read())
+                {
+                    mySeats.Add(myReader.GetValue(0));
+                }
+
+                myReader.Close();
+            }
+            finally
+            {
+                conn.Close();
+            }
 
             return mySeats;
         }

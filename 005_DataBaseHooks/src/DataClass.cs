@@ -70,22 +70,27 @@ namespace DataBaseHooks
             // The connection is opened before values are assigned; the order does not matter to
             // ADO.NET as long as both precede execution.
             myConn.Open();
-            myCommand.Parameters["@FirstName"].Value = fName;
-            myCommand.Parameters["@LastName"].Value = lName;
-            myCommand.Parameters["@Address"].Value = address;
-            myCommand.Parameters["@City"].Value = city;
-            myCommand.Parameters["@State"].Value = state;
-            myCommand.Parameters["@Phone"].Value = phone;
-            myCommand.Parameters["@NumSeats"].Value = seats;
-            myCommand.Parameters["@Payment"].Value = payment;
-            myCommand.Parameters["@Credit"].Value = credit;
-            myCommand.Parameters["@SchedualID"].Value = schedual;
-            myCommand.ExecuteNonQuery();
-            // The cast needs spAddReservation to set @ReservationNumber; if it is left null the
-            // value is DBNull and the cast throws after the insert has run.
-            c = (int) myCommand.Parameters["@ReservationNumber"].Value;
-
-            myConn.Close();
+            try
+            {
+                myCommand.Parameters["@FirstName"].Value = fName;
+                myCommand.Parameters["@LastName"].Value = lName;
+                myCommand.Parameters["@Address"].Value = address;
+                myCommand.Parameters["@City"].Value = city;
+                myCommand.Parameters["@State"].Value = state;
+                myCommand.Parameters["@Phone"].Value = phone;
+                myCommand.Parameters["@NumSeats"].Value = seats;
+                myCommand.Parameters["@Payment"].Value = payment;
+                myCommand.Parameters["@Credit"].Value = credit;
+                myCommand.Parameters["@SchedualID"].Value = schedual;
+                myCommand.ExecuteNonQuery();
+                // The cast needs spAddReservation to set @ReservationNumber; if it is left null the
+                // value is DBNull and the cast throws after the insert has run.
+                c = (int) myCommand.Parameters["@ReservationNumber"].Value;
+            }
+            finally
+            {
+                myConn.Close();
+            }
             
             return c;
         }
@@ -109,14 +114,20 @@ namespace DataBaseHooks
 
             myCommand.Parameters["@return"].Direction = ParameterDirection.Output;
             myConn.Open();
-            myCommand.Parameters["@ShedualID"].Value = SchedualID;
-            myCommand.Parameters["@ReservationID"].Value = ReservationNumber;
-            myCommand.Parameters["@SeatNum"].Value = Seatnumber;
-            myCommand.ExecuteNonQuery();
-            // The cast needs spAppendManifest to set @return; DBNull here throws instead of
-            // returning false.
-            appended = (bool) myCommand.Parameters["@return"].Value;
-            myConn.Close();
+            try
+            {
+                myCommand.Parameters["@ShedualID"].Value = SchedualID;
+                myCommand.Parameters["@ReservationID"].Value = ReservationNumber;
+                myCommand.Parameters["@SeatNum"].Value = Seatnumber;
+                myCommand.ExecuteNonQuery();
+                // The cast needs spAppendManifest to set @return; DBNull here throws instead of
+                // returning false.
+                appended = (bool) myCommand.Parameters["@return"].Value;
+            }
+            finally
+            {
+                myConn.Close();
+            }
             return appended;
         }
 
@@ -189,13 +200,19 @@ namespace DataBaseHooks
 
             myCommand.Parameters["@SchedualID"].Value = schedualID;
             myConn.Open();
-            SqlDataReader dr = myCommand.ExecuteReader();
-            while (dr.Read())
+            try
             {
-                seats.Add(dr.GetValue(0));
+                SqlDataReader dr = myCommand.ExecuteReader();
+                while (dr.Read())
+                {
+                    seats.Add(dr.GetValue(0));
+                }
+                dr.Close();
             }
-            dr.Close();
-            myConn.Close();
+            finally
+            {
+                myConn.Close();
+            }
             return seats;
         }
 
@@ -234,14 +251,20 @@ namespace DataBaseHooks
             myCommand.Parameters["@SeatCost"].Direction = ParameterDirection.Output;
 
             myConn.Open();
+            try
+            {
 
-            myCommand.Parameters["@ACDesg"].Value = ACDesg;
-            myCommand.Parameters["@Seat"].Value = seatNumber;
-            myCommand.ExecuteNonQuery();
-            // The cast needs spSeatCost to set @SeatCost; an unknown seat or aircraft that leaves
-            // it null throws here rather than returning zero.
-            result = (decimal)myCommand.Parameters["@SeatCost"].Value;
-            myConn.Close();
+                myCommand.Parameters["@ACDesg"].Value = ACDesg;
+                myCommand.Parameters["@Seat"].Value = seatNumber;
+                myCommand.ExecuteNonQuery();
+                // The cast needs spSeatCost to set @SeatCost; an unknown seat or aircraft that leaves
+                // it null throws here rather than returning zero.
+                result = (decimal)myCommand.Parameters["@SeatCost"].Value;
+            }
+            finally
+            {
+                myConn.Close();
+            }
 
             return result;
         }
@@ -261,13 +284,19 @@ namespace DataBaseHooks
             myCommand.Parameters["@Booked"].Direction = ParameterDirection.Output;
  
             myConn.Open();
-            myCommand.Parameters["@SchedualID"].Value = schedualID;
-            myCommand.Parameters["@SeatNumber"].Value = seat;
-            myCommand.ExecuteNonQuery();
-            // The cast needs spIsSeatBooked to set @Booked on every path, including an unknown
-            // seat; DBNull throws.
-            booked = (bool) myCommand.Parameters["@Booked"].Value;
-            myConn.Close();
+            try
+            {
+                myCommand.Parameters["@SchedualID"].Value = schedualID;
+                myCommand.Parameters["@SeatNumber"].Value = seat;
+                myCommand.ExecuteNonQuery();
+                // The cast needs spIsSeatBooked to set @Booked on every path, including an unknown
+                // seat; DBNull throws.
+                booked = (bool) myCommand.Parameters["@Booked"].Value;
+            }
+            finally
+            {
+                myConn.Close();
+            }
 
             return booked;
         }
@@ -312,17 +341,28 @@ namespace DataBaseHooks
                     success = false;
                 }
             }
-            myDr = myCommand.ExecuteReader();
-            while (myDr.Read())
+            try
             {
-                location = myDr.GetValue(0).ToString();
-                price = myDr.GetValue(1).ToString();
-                // Price is read as text and converted back to decimal, so the conversion follows
-                // the current culture's number format.
-                seatList.Add(new Seat(location, Convert.ToDecimal(price),
-                    Seat.BookingStatus.Available));
+                // The seats are read only when the open and the first execution succeeded.
+                if (success)
+                {
+                    myDr = myCommand.ExecuteReader();
+                    while (myDr.Read())
+                    {
+                        location = myDr.GetValue(0).ToString();
+                        price = myDr.GetValue(1).ToString();
+                        // Price is read as text and converted back to decimal, so the conversion follows
+                        // the current culture's number format.
+                        seatList.Add(new Seat(location, Convert.ToDecimal(price),
+                            Seat.BookingStatus.Available));
+                    }
+                    myDr.Close();
+                }
             }
-            myConn.Close();
+            finally
+            {
+                myConn.Close();
+            }
             // The out list is always assigned, even when success is false.
             seatListOut = seatList;
             return success;
@@ -382,17 +422,23 @@ namespace DataBaseHooks
             myCommand.Parameters["@Count"].Direction = ParameterDirection.Output;
 
             myConn.Open();
-
-            myCommand.Parameters["@Reservation"].Value = reservationNumber;
-            myCommand.ExecuteNonQuery();
-
-            // A count above zero from DeleteManifestEntry makes this return false; zero or less
-            // returns true.
-            if ((int) myCommand.Parameters["@Count"].Value > 0)
+            try
             {
-                success = false;
+
+                myCommand.Parameters["@Reservation"].Value = reservationNumber;
+                myCommand.ExecuteNonQuery();
+
+                // A count above zero from DeleteManifestEntry makes this return false; zero or less
+                // returns true.
+                if ((int) myCommand.Parameters["@Count"].Value > 0)
+                {
+                    success = false;
+                }
             }
-            myConn.Close();
+            finally
+            {
+                myConn.Close();
+            }
             return success;
         }
 
@@ -413,11 +459,17 @@ namespace DataBaseHooks
             myCommand.Parameters["@Status"].Direction = ParameterDirection.Input;
 
             myConn.Open();
-            myCommand.Parameters["@SchedualID"].Value = schedualID;
-            myCommand.Parameters["@Status"].Value = status;
+            try
+            {
+                myCommand.Parameters["@SchedualID"].Value = schedualID;
+                myCommand.Parameters["@Status"].Value = status;
 
-            myCommand.ExecuteNonQuery();
-            myConn.Close();
+                myCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                myConn.Close();
+            }
         }
 
         public ArrayList AirCraftDesg()
@@ -429,13 +481,19 @@ namespace DataBaseHooks
             myCommand.CommandType = CommandType.StoredProcedure;
 
             myConn.Open();
-            SqlDataReader dr = myCommand.ExecuteReader();
-            while (dr.Read())
+            try
             {
-                acDesg.Add(dr.GetValue(0));
+                SqlDataReader dr = myCommand.ExecuteReader();
+                while (dr.Read())
+                {
+                    acDesg.Add(dr.GetValue(0));
+                }
+                dr.Close();
             }
-            dr.Close();
-            myConn.Close();
+            finally
+            {
+                myConn.Close();
+            }
             return acDesg;
         }
 
@@ -448,13 +506,19 @@ namespace DataBaseHooks
             myCommand.CommandType = CommandType.StoredProcedure;
 
             myConn.Open();
-            SqlDataReader dr = myCommand.ExecuteReader();
-            while (dr.Read())
+            try
             {
-                states.Add(dr.GetValue(0));
+                SqlDataReader dr = myCommand.ExecuteReader();
+                while (dr.Read())
+                {
+                    states.Add(dr.GetValue(0));
+                }
+                dr.Close();
             }
-            dr.Close();
-            myConn.Close();
+            finally
+            {
+                myConn.Close();
+            }
             return states;
         }
 
@@ -468,14 +532,20 @@ namespace DataBaseHooks
 
 
             myConn.Open();
-            SqlDataReader dr = myCommand.ExecuteReader();
-            while (dr.Read())
+            try
             {
-                // The designation is taken from the second column of AirportsDesg, not the first.
-                desg.Add(dr.GetValue(1));
+                SqlDataReader dr = myCommand.ExecuteReader();
+                while (dr.Read())
+                {
+                    // The designation is taken from the second column of AirportsDesg, not the first.
+                    desg.Add(dr.GetValue(1));
+                }
+                dr.Close();
             }
-            dr.Close();
-            myConn.Close();
+            finally
+            {
+                myConn.Close();
+            }
             return desg;
         }
 
@@ -488,13 +558,19 @@ namespace DataBaseHooks
             myCommand.CommandType = CommandType.StoredProcedure;
 
             myConn.Open();
-            SqlDataReader dr = myCommand.ExecuteReader();
-            while (dr.Read())
+            try
             {
-                _SchedualSatus.Add(dr.GetValue(0));
+                SqlDataReader dr = myCommand.ExecuteReader();
+                while (dr.Read())
+                {
+                    _SchedualSatus.Add(dr.GetValue(0));
+                }
+                dr.Close();
             }
-            dr.Close();
-            myConn.Close();
+            finally
+            {
+                myConn.Close();
+            }
             return _SchedualSatus;
         }
 
