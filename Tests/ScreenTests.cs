@@ -98,6 +98,7 @@ namespace Tests
                 number.Text = "12x";
                 Assert.Equal(new[] { "Error: Please enter a valid Reservation Number!" }, FormHelper.Run(() => FormHelper.Click(getFlight)));
                 Assert.Null(flights.DataSource);
+                Assert.Equal(new[] { "Cancel your reservation?: Are you sure?", "Reservation NOT Canceled: Database error!" }, FormHelper.Run(() => FormHelper.Click(FormHelper.Find<Button>(form, "button1"))));
 
                 number.Text = reservation.ToString();
                 Assert.Empty(FormHelper.Run(() => FormHelper.Click(getFlight)));

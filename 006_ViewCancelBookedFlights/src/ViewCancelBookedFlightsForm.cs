@@ -18,7 +18,10 @@ namespace ViewCancelBookedFlights
         private System.Windows.Forms.DataGridView customerFlightsDataGrid;
         private System.Windows.Forms.GroupBox groupBox2;
 
-        private int reservationNumber;
+        /// <summary>
+        /// The booking in the grids; null until Get Flight loads one, so Cancel Flight then fails.
+        /// </summary>
+        private int? reservationNumber;
 
         /// <summary>
         /// Required designer variable.
@@ -288,7 +291,7 @@ namespace ViewCancelBookedFlights
                 bool result;
                 try
                 {
-                    result = dataAccessObject.CancelReservation(reservationNumber);
+                    result = dataAccessObject.CancelReservation(reservationNumber.Value);
                 }
                 catch
                 {
