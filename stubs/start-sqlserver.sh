@@ -5,7 +5,7 @@
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
-config="$root/003_AirlineReservationSystem/ARSConfig.xml"
+config="$root/Airline_Reservation_System/ARSConfig.xml"
 setting() { sed -n "s/.*name=\"$1\" value=\"\([^\"]*\)\".*/\1/p" "$config"; }
 
 pg_ctlcluster 15 main status >/dev/null 2>&1 || pg_ctlcluster 15 main start
@@ -19,7 +19,7 @@ SQL
 listening() { (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; }
 if ! listening; then
   dotnet build -nologo -v q -c Release -o "$here/bin/stand-in" "$here/SqlServerStandIn" >/dev/null
-  nohup dotnet "$here/bin/stand-in/SqlServerStandIn.dll" "$root/005_DataBaseHooks/Database" >"$here/bin/stand-in.log" 2>&1 &
+  nohup dotnet "$here/bin/stand-in/SqlServerStandIn.dll" "$root/DataBaseHooks/Database" >"$here/bin/stand-in.log" 2>&1 &
   for _ in $(seq 50); do listening && break; sleep 0.2; done
   listening || { cat "$here/bin/stand-in.log"; exit 1; }
 fi
