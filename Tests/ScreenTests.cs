@@ -36,7 +36,7 @@ namespace Tests
                     form.Show();
                     List<string> shown = FormHelper.Run(() => FormHelper.Click(FormHelper.Find<Button>(form, "btnAttachDatabase")));
                     Assert.StartsWith("No database files configured: ", Assert.Single(shown));
-                    Assert.Equal("", FormHelper.Find<TextBox>(form, "textBox1").Text);
+                    Assert.Equal("", FormHelper.Find<TextBox>(form, "txtDiagnosticLog").Text);
                 }
                 Assert.False(DatabaseMaintenance.IsDatabaseAttached());
             }
@@ -98,7 +98,7 @@ namespace Tests
                 number.Text = "12x";
                 Assert.Equal(new[] { "Error: Please enter a valid Reservation Number!" }, FormHelper.Run(() => FormHelper.Click(getFlight)));
                 Assert.Null(flights.DataSource);
-                Assert.Equal(new[] { "Cancel your reservation?: Are you sure?", "Reservation NOT Canceled: Database error!" }, FormHelper.Run(() => FormHelper.Click(FormHelper.Find<Button>(form, "button1"))));
+                Assert.Equal(new[] { "Cancel your reservation?: Are you sure?", "Reservation NOT Canceled: Database error!" }, FormHelper.Run(() => FormHelper.Click(FormHelper.Find<Button>(form, "cancelFlightButton"))));
 
                 number.Text = reservation.ToString();
                 Assert.Empty(FormHelper.Run(() => FormHelper.Click(getFlight)));
@@ -111,7 +111,7 @@ namespace Tests
                 number.Text = "999999";
                 Assert.Equal(new[] { "Error: Reservation Number not found or database error!" }, FormHelper.Run(() => FormHelper.Click(getFlight)));
                 number.Text = other.ToString();
-                List<string> shown = FormHelper.Run(() => FormHelper.Click(FormHelper.Find<Button>(form, "button1")));
+                List<string> shown = FormHelper.Run(() => FormHelper.Click(FormHelper.Find<Button>(form, "cancelFlightButton")));
                 Assert.Equal(new[] { "Cancel your reservation?: Are you sure?", "Successfully canceled flight reservation!: Reservation Canceled" }, shown);
             }
             Assert.False(dc.isSeatBooked((int)flight[0], "21E"));

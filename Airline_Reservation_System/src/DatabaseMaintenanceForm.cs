@@ -19,9 +19,9 @@ namespace Airline_Reservation_System
         /// </summary>
         private Button btnOK;
         private Button btnTestDatabaseConn;
-        private TextBox textBox1;
+        private TextBox txtDiagnosticLog;
         private System.ComponentModel.IContainer components = null;
-        private Label label1;
+        private Label lblDiagnosticLog;
 
         public DatabaseMaintenanceForm()
         {
@@ -33,7 +33,7 @@ namespace Airline_Reservation_System
             List<string> diagLog;
             bool success = true;
 
-            textBox1.Clear();
+            txtDiagnosticLog.Clear();
 
             // We need the location and names of the database files to be able to attach them; check 
             //  configuration settings for this
@@ -51,7 +51,7 @@ namespace Airline_Reservation_System
             // write diagnostic data into our form
             foreach (string s in diagLog)
             {
-                textBox1.Text += s + Environment.NewLine;
+                txtDiagnosticLog.Text += s + Environment.NewLine;
             }
 
             // The result shown comes only from the call's return value. The log lines are written
@@ -67,7 +67,7 @@ namespace Airline_Reservation_System
             List<string> diagLog;
             bool success = true;
 
-            textBox1.Clear();
+            txtDiagnosticLog.Clear();
             
             // Call the database detach code through our wrapper
             if (!DataBaseHooks.DatabaseMaintenance.UninstallDatabase(out diagLog)) success = false;
@@ -75,7 +75,7 @@ namespace Airline_Reservation_System
             // write diagnostic data into our form
             foreach (string s in diagLog)
             {
-                textBox1.Text += s + Environment.NewLine;
+                txtDiagnosticLog.Text += s + Environment.NewLine;
             }
 
             MessageBox.Show("Database detach " + (success ? "succeeded." : "FAILED!"), "", MessageBoxButtons.OK, success ? MessageBoxIcon.Information : MessageBoxIcon.Stop);
@@ -90,7 +90,7 @@ namespace Airline_Reservation_System
             List<string> diagLog;
             bool success = true;
 
-            textBox1.Clear();
+            txtDiagnosticLog.Clear();
 
             // Call the database connection test code through our wrapper
             if (!DataBaseHooks.DatabaseMaintenance.TestDatabaseConnection(out diagLog)) success = false;
@@ -98,7 +98,7 @@ namespace Airline_Reservation_System
             // write diagnostic data into our form
             foreach (string s in diagLog)
             {
-                textBox1.Text += s + Environment.NewLine;
+                txtDiagnosticLog.Text += s + Environment.NewLine;
             }
 
             MessageBox.Show("Database connection attempt " + (success ? "succeeded." : "FAILED!"), "", MessageBoxButtons.OK, success ? MessageBoxIcon.Information : MessageBoxIcon.Stop);
@@ -123,8 +123,8 @@ namespace Airline_Reservation_System
             this.btnDetachDatabase = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnTestDatabaseConn = new System.Windows.Forms.Button();
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.txtDiagnosticLog = new System.Windows.Forms.TextBox();
+            this.lblDiagnosticLog = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // btnAttachDatabase
@@ -167,26 +167,26 @@ namespace Airline_Reservation_System
             this.btnTestDatabaseConn.UseVisualStyleBackColor = true;
             this.btnTestDatabaseConn.Click += new System.EventHandler(this.btnDatabaseConnTest_Click);
             // 
-            // textBox1
+            // txtDiagnosticLog
             // 
-            this.textBox1.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBox1.Location = new System.Drawing.Point(51, 304);
-            this.textBox1.Multiline = true;
-            this.textBox1.Name = "textBox1";
-            this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.textBox1.Size = new System.Drawing.Size(417, 132);
-            this.textBox1.TabIndex = 4;
-            this.textBox1.WordWrap = false;
+            this.txtDiagnosticLog.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDiagnosticLog.Location = new System.Drawing.Point(51, 304);
+            this.txtDiagnosticLog.Multiline = true;
+            this.txtDiagnosticLog.Name = "txtDiagnosticLog";
+            this.txtDiagnosticLog.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.txtDiagnosticLog.Size = new System.Drawing.Size(417, 132);
+            this.txtDiagnosticLog.TabIndex = 4;
+            this.txtDiagnosticLog.WordWrap = false;
             // 
-            // label1
+            // lblDiagnosticLog
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(48, 271);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(92, 13);
-            this.label1.TabIndex = 5;
-            this.label1.Text = "Diagnostic log:";
+            this.lblDiagnosticLog.AutoSize = true;
+            this.lblDiagnosticLog.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDiagnosticLog.Location = new System.Drawing.Point(48, 271);
+            this.lblDiagnosticLog.Name = "lblDiagnosticLog";
+            this.lblDiagnosticLog.Size = new System.Drawing.Size(92, 13);
+            this.lblDiagnosticLog.TabIndex = 5;
+            this.lblDiagnosticLog.Text = "Diagnostic log:";
             // 
             // DatabaseMaintenanceForm
             // 
@@ -194,8 +194,8 @@ namespace Airline_Reservation_System
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnOK;
             this.ClientSize = new System.Drawing.Size(524, 531);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.lblDiagnosticLog);
+            this.Controls.Add(this.txtDiagnosticLog);
             this.Controls.Add(this.btnTestDatabaseConn);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnDetachDatabase);

@@ -24,10 +24,10 @@ namespace Airline_Reservation_System
         private Button btnOK;
         private CheckBox chkDepartingAirport;
         private ComboBox cboDepartingAirport;
-        private Label label4;
-        private Label label2;
-        private Label label3;
-        private Label label1;
+        private Label lblArrivalDate;
+        private Label lblDepartureDate;
+        private Label lblArrivingAirport;
+        private Label lblDepartingAirport;
         private Label lblNewFlightStatus;
 
 
@@ -71,10 +71,10 @@ namespace Airline_Reservation_System
             this.btnOK = new System.Windows.Forms.Button();
             this.chkDepartingAirport = new System.Windows.Forms.CheckBox();
             this.cboDepartingAirport = new System.Windows.Forms.ComboBox();
-            this.label4 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblArrivalDate = new System.Windows.Forms.Label();
+            this.lblDepartureDate = new System.Windows.Forms.Label();
+            this.lblArrivingAirport = new System.Windows.Forms.Label();
+            this.lblDepartingAirport = new System.Windows.Forms.Label();
             this.lblNewFlightStatus = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgdFlightSchedules)).BeginInit();
             this.SuspendLayout();
@@ -219,49 +219,49 @@ namespace Airline_Reservation_System
             this.cboDepartingAirport.Size = new System.Drawing.Size(296, 21);
             this.cboDepartingAirport.TabIndex = 11;
             // 
-            // label4
+            // lblArrivalDate
             // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.Location = new System.Drawing.Point(506, 109);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(133, 20);
-            this.label4.TabIndex = 60;
-            this.label4.Text = "Arrival Date/Time:";
-            this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblArrivalDate.AutoSize = true;
+            this.lblArrivalDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblArrivalDate.Location = new System.Drawing.Point(506, 109);
+            this.lblArrivalDate.Name = "lblArrivalDate";
+            this.lblArrivalDate.Size = new System.Drawing.Size(133, 20);
+            this.lblArrivalDate.TabIndex = 60;
+            this.lblArrivalDate.Text = "Arrival Date/Time:";
+            this.lblArrivalDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label2
+            // lblDepartureDate
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.Location = new System.Drawing.Point(506, 33);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(124, 20);
-            this.label2.TabIndex = 59;
-            this.label2.Text = "Departure Date:";
-            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblDepartureDate.AutoSize = true;
+            this.lblDepartureDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDepartureDate.Location = new System.Drawing.Point(506, 33);
+            this.lblDepartureDate.Name = "lblDepartureDate";
+            this.lblDepartureDate.Size = new System.Drawing.Size(124, 20);
+            this.lblDepartureDate.TabIndex = 59;
+            this.lblDepartureDate.Text = "Departure Date:";
+            this.lblDepartureDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label3
+            // lblArrivingAirport
             // 
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(143, 109);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(116, 20);
-            this.label3.TabIndex = 58;
-            this.label3.Text = "Arriving Airport:";
-            this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblArrivingAirport.AutoSize = true;
+            this.lblArrivingAirport.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblArrivingAirport.Location = new System.Drawing.Point(143, 109);
+            this.lblArrivingAirport.Name = "lblArrivingAirport";
+            this.lblArrivingAirport.Size = new System.Drawing.Size(116, 20);
+            this.lblArrivingAirport.TabIndex = 58;
+            this.lblArrivingAirport.Text = "Arriving Airport:";
+            this.lblArrivingAirport.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // label1
+            // lblDepartingAirport
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(143, 33);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(134, 20);
-            this.label1.TabIndex = 57;
-            this.label1.Text = "Departing Airport:";
-            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblDepartingAirport.AutoSize = true;
+            this.lblDepartingAirport.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDepartingAirport.Location = new System.Drawing.Point(143, 33);
+            this.lblDepartingAirport.Name = "lblDepartingAirport";
+            this.lblDepartingAirport.Size = new System.Drawing.Size(134, 20);
+            this.lblDepartingAirport.TabIndex = 57;
+            this.lblDepartingAirport.Text = "Departing Airport:";
+            this.lblDepartingAirport.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblNewFlightStatus
             // 
@@ -281,10 +281,10 @@ namespace Airline_Reservation_System
             this.CancelButton = this.btnOK;
             this.ClientSize = new System.Drawing.Size(914, 568);
             this.Controls.Add(this.lblNewFlightStatus);
-            this.Controls.Add(this.label4);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblArrivalDate);
+            this.Controls.Add(this.lblDepartureDate);
+            this.Controls.Add(this.lblArrivingAirport);
+            this.Controls.Add(this.lblDepartingAirport);
             this.Controls.Add(this.chkDepartingAirport);
             this.Controls.Add(this.cboDepartingAirport);
             this.Controls.Add(this.btnOK);

@@ -9,14 +9,14 @@ namespace ViewCancelBookedFlights
     public class ViewCancelBookedFlightsForm : System.Windows.Forms.Form
     {
         private System.Windows.Forms.Button getFlightButton;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label reservationNumberLabel;
         private System.Windows.Forms.TextBox reservationNumberTextBox;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.GroupBox flightInformationGroupBox;
+        private System.Windows.Forms.Button cancelFlightButton;
         private System.Windows.Forms.Button exitFormButton;
         private System.Windows.Forms.DataGridView flightByReservationNumberDataGrid;
         private System.Windows.Forms.DataGridView customerFlightsDataGrid;
-        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.GroupBox customerInformationGroupBox;
 
         /// <summary>
         /// The booking in the grids; null until Get Flight loads one, so Cancel Flight then fails.
@@ -65,18 +65,18 @@ namespace ViewCancelBookedFlights
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ViewCancelBookedFlightsForm));
             this.getFlightButton = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.reservationNumberLabel = new System.Windows.Forms.Label();
             this.reservationNumberTextBox = new System.Windows.Forms.TextBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.flightInformationGroupBox = new System.Windows.Forms.GroupBox();
             this.flightByReservationNumberDataGrid = new System.Windows.Forms.DataGridView();
             this.customerFlightsDataGrid = new System.Windows.Forms.DataGridView();
-            this.button1 = new System.Windows.Forms.Button();
+            this.cancelFlightButton = new System.Windows.Forms.Button();
             this.exitFormButton = new System.Windows.Forms.Button();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.groupBox1.SuspendLayout();
+            this.customerInformationGroupBox = new System.Windows.Forms.GroupBox();
+            this.flightInformationGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.flightByReservationNumberDataGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.customerFlightsDataGrid)).BeginInit();
-            this.groupBox2.SuspendLayout();
+            this.customerInformationGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
             // getFlightButton
@@ -89,14 +89,14 @@ namespace ViewCancelBookedFlights
             this.getFlightButton.UseVisualStyleBackColor = true;
             this.getFlightButton.Click += new System.EventHandler(this.getFlightButton_Click);
             // 
-            // label1
+            // reservationNumberLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(188, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(132, 13);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Flight Reservation Number";
+            this.reservationNumberLabel.AutoSize = true;
+            this.reservationNumberLabel.Location = new System.Drawing.Point(188, 9);
+            this.reservationNumberLabel.Name = "reservationNumberLabel";
+            this.reservationNumberLabel.Size = new System.Drawing.Size(132, 13);
+            this.reservationNumberLabel.TabIndex = 1;
+            this.reservationNumberLabel.Text = "Flight Reservation Number";
             // 
             // reservationNumberTextBox
             // 
@@ -105,15 +105,15 @@ namespace ViewCancelBookedFlights
             this.reservationNumberTextBox.Size = new System.Drawing.Size(127, 20);
             this.reservationNumberTextBox.TabIndex = 2;
             // 
-            // groupBox1
+            // flightInformationGroupBox
             // 
-            this.groupBox1.Controls.Add(this.flightByReservationNumberDataGrid);
-            this.groupBox1.Location = new System.Drawing.Point(12, 35);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(762, 138);
-            this.groupBox1.TabIndex = 3;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Flight Information";
+            this.flightInformationGroupBox.Controls.Add(this.flightByReservationNumberDataGrid);
+            this.flightInformationGroupBox.Location = new System.Drawing.Point(12, 35);
+            this.flightInformationGroupBox.Name = "flightInformationGroupBox";
+            this.flightInformationGroupBox.Size = new System.Drawing.Size(762, 138);
+            this.flightInformationGroupBox.TabIndex = 3;
+            this.flightInformationGroupBox.TabStop = false;
+            this.flightInformationGroupBox.Text = "Flight Information";
             // 
             // flightByReservationNumberDataGrid
             // 
@@ -140,15 +140,15 @@ namespace ViewCancelBookedFlights
             this.customerFlightsDataGrid.StandardTab = true;
             this.customerFlightsDataGrid.TabIndex = 50;
             // 
-            // button1
+            // cancelFlightButton
             // 
-            this.button1.Location = new System.Drawing.Point(29, 328);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(111, 23);
-            this.button1.TabIndex = 0;
-            this.button1.Text = "Cancel Flight";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.cancelFlightButton.Location = new System.Drawing.Point(29, 328);
+            this.cancelFlightButton.Name = "cancelFlightButton";
+            this.cancelFlightButton.Size = new System.Drawing.Size(111, 23);
+            this.cancelFlightButton.TabIndex = 0;
+            this.cancelFlightButton.Text = "Cancel Flight";
+            this.cancelFlightButton.UseVisualStyleBackColor = true;
+            this.cancelFlightButton.Click += new System.EventHandler(this.cancelFlightButton_Click);
             // 
             // exitFormButton
             // 
@@ -160,35 +160,35 @@ namespace ViewCancelBookedFlights
             this.exitFormButton.UseVisualStyleBackColor = true;
             this.exitFormButton.Click += new System.EventHandler(this.exitFormButton_Click);
             // 
-            // groupBox2
+            // customerInformationGroupBox
             // 
-            this.groupBox2.Controls.Add(this.customerFlightsDataGrid);
-            this.groupBox2.Location = new System.Drawing.Point(15, 179);
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(759, 132);
-            this.groupBox2.TabIndex = 51;
-            this.groupBox2.TabStop = false;
-            this.groupBox2.Text = "Customer Information";
+            this.customerInformationGroupBox.Controls.Add(this.customerFlightsDataGrid);
+            this.customerInformationGroupBox.Location = new System.Drawing.Point(15, 179);
+            this.customerInformationGroupBox.Name = "customerInformationGroupBox";
+            this.customerInformationGroupBox.Size = new System.Drawing.Size(759, 132);
+            this.customerInformationGroupBox.TabIndex = 51;
+            this.customerInformationGroupBox.TabStop = false;
+            this.customerInformationGroupBox.Text = "Customer Information";
             // 
             // ViewCancelBookedFlightsForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(786, 355);
-            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.customerInformationGroupBox);
             this.Controls.Add(this.exitFormButton);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.cancelFlightButton);
+            this.Controls.Add(this.flightInformationGroupBox);
             this.Controls.Add(this.reservationNumberTextBox);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.reservationNumberLabel);
             this.Controls.Add(this.getFlightButton);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "ViewCancelBookedFlightsForm";
             this.Text = "View or Cancel Booked Flights - Airline Reservation System";
-            this.groupBox1.ResumeLayout(false);
+            this.flightInformationGroupBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.flightByReservationNumberDataGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.customerFlightsDataGrid)).EndInit();
-            this.groupBox2.ResumeLayout(false);
+            this.customerInformationGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -283,7 +283,7 @@ namespace ViewCancelBookedFlights
         /// Cancels the booking last loaded into the grids by Get Flight, whatever the text box
         /// holds now.
         /// </summary>
-        private void button1_Click(object sender, System.EventArgs e)
+        private void cancelFlightButton_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Are you sure?", "Cancel your reservation?", MessageBoxButtons.YesNo);
             if (dr == System.Windows.Forms.DialogResult.Yes)

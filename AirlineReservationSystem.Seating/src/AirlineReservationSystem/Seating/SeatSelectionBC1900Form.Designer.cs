@@ -37,7 +37,7 @@ namespace AirlineReservationSystem.Seating
             this.lblRow3 = new System.Windows.Forms.Label();
             this.lblRow2 = new System.Windows.Forms.Label();
             this.lblRow1 = new System.Windows.Forms.Label();
-            this.label101 = new System.Windows.Forms.Label();
+            this.lblCoach = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnOk = new System.Windows.Forms.Button();
             this.pbxLegendSelectedSeat = new System.Windows.Forms.PictureBox();
@@ -349,16 +349,16 @@ namespace AirlineReservationSystem.Seating
             this.lblRow1.Text = "1";
             this.lblRow1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label101
+            // lblCoach
             // 
-            this.label101.BackColor = System.Drawing.Color.DeepSkyBlue;
-            this.label101.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label101.Location = new System.Drawing.Point(375, 102);
-            this.label101.Name = "label101";
-            this.label101.Size = new System.Drawing.Size(384, 30);
-            this.label101.TabIndex = 216;
-            this.label101.Text = "Coach";
-            this.label101.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblCoach.BackColor = System.Drawing.Color.DeepSkyBlue;
+            this.lblCoach.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCoach.Location = new System.Drawing.Point(375, 102);
+            this.lblCoach.Name = "lblCoach";
+            this.lblCoach.Size = new System.Drawing.Size(384, 30);
+            this.lblCoach.TabIndex = 216;
+            this.lblCoach.Text = "Coach";
+            this.lblCoach.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // btnCancel
             // 
@@ -767,7 +767,7 @@ namespace AirlineReservationSystem.Seating
             this.Controls.Add(this.lblRow3);
             this.Controls.Add(this.lblRow2);
             this.Controls.Add(this.lblRow1);
-            this.Controls.Add(this.label101);
+            this.Controls.Add(this.lblCoach);
             this.Controls.Add(this.pbxSeat8A);
             this.Controls.Add(this.pbxSeat6A);
             this.Controls.Add(this.pbxSeat6C);
@@ -863,7 +863,7 @@ namespace AirlineReservationSystem.Seating
         private System.Windows.Forms.Label lblRow3;
         private System.Windows.Forms.Label lblRow2;
         private System.Windows.Forms.Label lblRow1;
-        private System.Windows.Forms.Label label101;
+        private System.Windows.Forms.Label lblCoach;
         private System.Windows.Forms.PictureBox pbxSeat8A;
         private System.Windows.Forms.PictureBox pbxSeat6A;
         private System.Windows.Forms.PictureBox pbxSeat6C;

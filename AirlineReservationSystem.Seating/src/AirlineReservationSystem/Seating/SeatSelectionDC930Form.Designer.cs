@@ -24,8 +24,8 @@ namespace AirlineReservationSystem.Seating
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SeatSelectionDC930Form));
             btnOk = new Button();
             btnCancel = new Button();
-            label100 = new Label();
-            label101 = new Label();
+            lblFirstClass = new Label();
+            lblCoach = new Label();
             lblRow1 = new Label();
             lblRow2 = new Label();
             lblRow3 = new Label();
@@ -338,27 +338,27 @@ namespace AirlineReservationSystem.Seating
             btnCancel.Text = "Cancel";
             btnCancel.UseVisualStyleBackColor = true;
             // 
-            // label100
+            // lblFirstClass
             // 
-            label100.BackColor = Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            label100.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            label100.Location = new Point(412, 57);
-            label100.Name = "label100";
-            label100.Size = new Size(201, 30);
-            label100.TabIndex = 43;
-            label100.Text = "First Class";
-            label100.TextAlign = ContentAlignment.MiddleCenter;
+            lblFirstClass.BackColor = Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            lblFirstClass.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            lblFirstClass.Location = new Point(412, 57);
+            lblFirstClass.Name = "lblFirstClass";
+            lblFirstClass.Size = new Size(201, 30);
+            lblFirstClass.TabIndex = 43;
+            lblFirstClass.Text = "First Class";
+            lblFirstClass.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // label101
+            // lblCoach
             // 
-            label101.BackColor = Color.DeepSkyBlue;
-            label101.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            label101.Location = new Point(627, 57);
-            label101.Name = "label101";
-            label101.Size = new Size(719, 30);
-            label101.TabIndex = 44;
-            label101.Text = "Coach";
-            label101.TextAlign = ContentAlignment.MiddleCenter;
+            lblCoach.BackColor = Color.DeepSkyBlue;
+            lblCoach.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            lblCoach.Location = new Point(627, 57);
+            lblCoach.Name = "lblCoach";
+            lblCoach.Size = new Size(719, 30);
+            lblCoach.TabIndex = 44;
+            lblCoach.Text = "Coach";
+            lblCoach.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // lblRow1 .. lblRow21 and column labels
             // 
@@ -738,8 +738,8 @@ namespace AirlineReservationSystem.Seating
             Controls.Add(lblRow3);
             Controls.Add(lblRow2);
             Controls.Add(lblRow1);
-            Controls.Add(label101);
-            Controls.Add(label100);
+            Controls.Add(lblCoach);
+            Controls.Add(lblFirstClass);
             Controls.Add(pbxSeat10F);
             Controls.Add(pbxSeat10E);
             Controls.Add(pbxSeat10B);
@@ -972,8 +972,8 @@ namespace AirlineReservationSystem.Seating
         private PictureBox pbxSeat10B;
         private PictureBox pbxSeat10E;
         private PictureBox pbxSeat10F;
-        private Label label100;
-        private Label label101;
+        private Label lblFirstClass;
+        private Label lblCoach;
         private Label lblRow1;
         private Label lblRow2;
         private Label lblRow3;
