@@ -51,7 +51,7 @@ namespace Tests
 
             CustomerData customer = new CustomerData();
             customer.CustomerInfoSetOnly(reservation);
-            Assert.Equal("Lee", customer.LasttName);
+            Assert.Equal("Lee", customer.LastName);
             Assert.Equal("IL", customer.State);
             Assert.Equal(price, customer.AmountPayed);
             Assert.Equal(Flight("BC1900")[6], customer.DestAirport);

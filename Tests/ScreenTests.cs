@@ -161,7 +161,7 @@ namespace Tests
                 Assert.Equal(Seat.BookingStatus.Occupied, seats.Find(s => s.Location == chosen.Location).Status);
                 CustomerData customer = new CustomerData();
                 customer.CustomerInfoSetOnly(reservation);
-                Assert.Equal("Park", customer.LasttName);
+                Assert.Equal("Park", customer.LastName);
                 Assert.Equal("WI", customer.State);
                 Assert.Equal(chosen.Price, customer.AmountPayed);
                 Assert.Equal(new object[] { chosen.Location }, customer.CustomerSeats(reservation).ToArray());

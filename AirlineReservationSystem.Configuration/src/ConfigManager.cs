@@ -36,7 +36,7 @@ namespace AirlineReservationSystem.Configuration {
             // necessarily the executable's folder; a missing file throws before any lookup.
             doc.Load("ARSConfig.xml");
             // Getting any setting named like the provided name
-            XmlNode id = null;
+            XmlNode setting = null;
             // The query matches a Main section at any depth, and only the first matching setting
             // in document order is used, so duplicate names after it are ignored.
             foreach (XmlNode node in doc.DocumentElement.SelectNodes("//section[@name='Main']/setting")) {
@@ -44,13 +44,13 @@ namespace AirlineReservationSystem.Configuration {
                 // A null name is compared as an empty string, so it only matches a setting whose
                 // name attribute is empty; comparison is case-sensitive.
                 if (nameAttrib != null && nameAttrib.Value == (configSettingName ?? "")) {
-                    id = node;
+                    setting = node;
                     break;
                 }
             }
-            if (id != null) {
+            if (setting != null) {
                 // Getting a value with this configSettingName
-                XmlAttribute attrib = id.Attributes["value"];
+                XmlAttribute attrib = setting.Attributes["value"];
                 if (attrib != null) {
                     return attrib.Value;
                 } else {
@@ -75,23 +75,23 @@ namespace AirlineReservationSystem.Configuration {
             XmlDocument doc = new XmlDocument();
             doc.Load("ARSConfig.xml");
             // Getting any setting named like the provided name
-            XmlNode id = null;
+            XmlNode setting = null;
             // The same lookup as in GetConfigVal; the two must stay in step or a name readable by
             // one could be unwritable by the other.
             foreach (XmlNode node in doc.DocumentElement.SelectNodes("//section[@name='Main']/setting")) {
                 XmlAttribute nameAttrib = node.Attributes["name"];
                 if (nameAttrib != null && nameAttrib.Value == (configSettingName ?? "")) {
-                    id = node;
+                    setting = node;
                     break;
                 }
             }
-            if (id != null) {
+            if (setting != null) {
                 // Getting a value with this configSettingName
-                XmlAttribute attrib = id.Attributes["value"];
+                XmlAttribute attrib = setting.Attributes["value"];
                 if (attrib != null) {
                     // Only the existing value attribute is changed; a setting without one throws
                     // below instead of gaining a new attribute.
-                    id.Attributes["value"].Value = configSettingVal;
+                    setting.Attributes["value"].Value = configSettingVal;
                     Boolean writeSuccess = true;
                     // Writing doc to file
                     try {

@@ -11,7 +11,7 @@ namespace DataBaseHooks
 
 
         public string FirstName { get { return _fName; } }
-        public string LasttName { get { return _lName; } }
+        public string LastName { get { return _lName; } }
         public string Address { get { return _address; } }
         public string City { get { return _city; } }
         public string State { get { return _state; } }

@@ -38,7 +38,7 @@ namespace DataBaseHooks
         public int AddReservation(string fName, string lName, string address, string city, string state, string phone,
             int seats, double payment, string credit, int schedual)
         {
-            int c;
+            int reservationNumber;
             SqlConnection myConn = new SqlConnection(_connectionString);
 
             SqlCommand myCommand = new SqlCommand("spAddReservation", myConn);
@@ -85,14 +85,14 @@ namespace DataBaseHooks
                 myCommand.ExecuteNonQuery();
                 // The cast needs spAddReservation to set @ReservationNumber; if it is left null the
                 // value is DBNull and the cast throws after the insert has run.
-                c = (int) myCommand.Parameters["@ReservationNumber"].Value;
+                reservationNumber = (int) myCommand.Parameters["@ReservationNumber"].Value;
             }
             finally
             {
                 myConn.Close();
             }
             
-            return c;
+            return reservationNumber;
         }
 
         /// <summary>
@@ -551,7 +551,7 @@ namespace DataBaseHooks
 
         public ArrayList SchedualStatus()
         {
-            ArrayList _SchedualSatus = new ArrayList();
+            ArrayList statuses = new ArrayList();
             SqlConnection myConn = new SqlConnection(_connectionString);
 
             SqlCommand myCommand = new SqlCommand("spFlightStatus", myConn);
@@ -563,7 +563,7 @@ namespace DataBaseHooks
                 SqlDataReader dr = myCommand.ExecuteReader();
                 while (dr.Read())
                 {
-                    _SchedualSatus.Add(dr.GetValue(0));
+                    statuses.Add(dr.GetValue(0));
                 }
                 dr.Close();
             }
@@ -571,7 +571,7 @@ namespace DataBaseHooks
             {
                 myConn.Close();
             }
-            return _SchedualSatus;
+            return statuses;
         }
 
         /// <summary>
@@ -584,7 +584,7 @@ namespace DataBaseHooks
             SqlDataAdapter myAdap = new SqlDataAdapter();
             SqlCommand myCommand = new SqlCommand("spSchedualOutByDeprtDate", myConn);
             DataSet sch = new DataSet();
-            DateTime Date;
+            DateTime parsedDepartDate;
             myCommand.CommandType = CommandType.StoredProcedure;
             myCommand.Parameters.Add("@DepartDate", SqlDbType.NVarChar);
             myCommand.Parameters.Add("@DestAirPort", SqlDbType.NVarChar);
@@ -596,17 +596,17 @@ namespace DataBaseHooks
             {
                 // The parsed DateTime goes into an NVarChar parameter, so the procedure receives
                 // it as text formatted with the current culture.
-                if (DateTime.TryParse(DepartDate, out Date))
+                if (DateTime.TryParse(DepartDate, out parsedDepartDate))
                 {
-                    myCommand.Parameters["@DepartDate"].Value = Date;
+                    myCommand.Parameters["@DepartDate"].Value = parsedDepartDate;
                 }
             }
             if (Arrivaldate != null)
             {
-                DateTime date1;
-                if (DateTime.TryParse(Arrivaldate, out date1))
+                DateTime parsedArrivalDate;
+                if (DateTime.TryParse(Arrivaldate, out parsedArrivalDate))
                 {
-                    myCommand.Parameters["@ArrivalDate"].Value = date1;
+                    myCommand.Parameters["@ArrivalDate"].Value = parsedArrivalDate;
                 }
             }
 

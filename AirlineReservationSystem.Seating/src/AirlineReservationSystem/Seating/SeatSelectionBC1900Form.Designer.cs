@@ -784,7 +784,7 @@ namespace AirlineReservationSystem.Seating
             this.Name = "SeatSelectionBC1900Form";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "SeatSelectorBC1900Form";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.SeatSelectionBC1900Form_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pbxLegendSelectedSeat)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxLegendOccupiedSeat)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbxLegendOpenSeat)).EndInit();

@@ -28,7 +28,7 @@ namespace AirlineReservationSystem.Seating
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_Load(object sender, EventArgs e)
+        private void SeatSelectionBC1900Form_Load(object sender, EventArgs e)
         {
             // This clears the designer placeholder text so that nothing shows until a seat is
             // hovered or clicked.

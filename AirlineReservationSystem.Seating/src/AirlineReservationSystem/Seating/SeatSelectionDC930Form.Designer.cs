@@ -770,7 +770,7 @@ namespace AirlineReservationSystem.Seating
             Name = "SeatSelectionDC930Form";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Seat Selection";
-            Load += new System.EventHandler(Form1_Load);
+            Load += new System.EventHandler(SeatSelectionDC930Form_Load);
             ((System.ComponentModel.ISupportInitialize)(pbxEmergencyExit7)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(pbxLegendSelectedSeat)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(pbxLegendOccupiedSeat)).EndInit();

@@ -33,7 +33,7 @@ namespace AirlineReservationSystem.Seating
             components.Add(toolTipper);
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void SeatSelectionDC930Form_Load(object sender, EventArgs e)
         {
             // Clears the designer's placeholder text so the label starts empty until a seat is
             // hovered.
