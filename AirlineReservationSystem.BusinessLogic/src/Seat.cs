@@ -46,7 +46,7 @@ namespace AirlineReservationSystem.BusinessLogic
                 {
                     // A negative fare is clamped to zero rather than rejected, so Price is never
                     // below zero; e.g. setting -5 stores 0.
-                    _price = ((decimal)0.0);   
+                    _price = 0;
                 }
             }
         }

@@ -273,7 +273,6 @@ namespace DataBaseHooks
         {
             bool booked=false;
             SqlConnection myConn = new SqlConnection(_connectionString);
-            SqlDataAdapter myAdap = new SqlDataAdapter();
 
             SqlCommand myCommand = new SqlCommand("spIsSeatBooked", myConn);
             myCommand.CommandType = CommandType.StoredProcedure;
@@ -377,14 +376,13 @@ namespace DataBaseHooks
                                                      out List<Seat> seatListOut)
         {
             bool success;
-            List<Seat> seats = new List<Seat>();
+            List<Seat> seats;
             // Booked status is layered only when the priced seat list loaded; otherwise the caller
             // gets the list as GetAircraftSeatsWithPrices left it, with every seat Available.
             success = GetAircraftSeatsWithPrices(aircraftTypeIn, out seats);
             if (success)
             {
-                ArrayList bookedSeats = new ArrayList();
-                bookedSeats = Bookedseats(scheduleIDIn);
+                ArrayList bookedSeats = Bookedseats(scheduleIDIn);
                 // Each booked entry is cast to string by the foreach, so spBookedSeats must return
                 // its first column as text; any other type throws here.
                 foreach (string bookedSeatLoc in bookedSeats)

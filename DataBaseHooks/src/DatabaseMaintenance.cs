@@ -105,9 +105,6 @@ namespace DataBaseHooks
                 // all sql commands
                 foreach (string sql in isql)
                 {
-                    // save SQL command to report
-                    string line = sql;
-
                     // pass flag
                     bool dbpass;
 
@@ -119,7 +116,7 @@ namespace DataBaseHooks
                         dbpass = true;
 
                         // create SQL command to send
-                        dbcomm = new SqlCommand(line, conn);
+                        dbcomm = new SqlCommand(sql, conn);
                         dbcomm.CommandType = CommandType.Text;
 
                         dbcomm.ExecuteNonQuery();
@@ -129,7 +126,7 @@ namespace DataBaseHooks
                     // The password is masked by matching its quoted form, so this only hides it
                     // where it appears exactly as QuoteLiteral produced it, as in the CREATE LOGIN
                     // line.
-                    log.Add((dbpass ? "SUCCESS" : "FAILED!") + " --> " + line.Replace(appPass, "'*****'"));
+                    log.Add((dbpass ? "SUCCESS" : "FAILED!") + " --> " + sql.Replace(appPass, "'*****'"));
                 }
             }
 
@@ -202,9 +199,6 @@ namespace DataBaseHooks
                 // all sql commands
                 foreach (string sql in isql)
                 {
-                    // save SQL command to report
-                    string line = sql;
-
                     // pass flag
                     bool dbpass;
 
@@ -213,13 +207,13 @@ namespace DataBaseHooks
                     {
                         dbpass = true;
                         // create SQL command to send
-                        dbcomm = new SqlCommand(line, conn);
+                        dbcomm = new SqlCommand(sql, conn);
                         dbcomm.CommandType = CommandType.Text;
 
                         dbcomm.ExecuteNonQuery();
                     }
                     catch { dbpass = false; pass = false; }
-                    log.Add((dbpass ? "SUCCESS" : "FAILED!") + " --> " + line);
+                    log.Add((dbpass ? "SUCCESS" : "FAILED!") + " --> " + sql);
                 }
             }
 
@@ -293,15 +287,8 @@ namespace DataBaseHooks
         public static bool IsDatabaseAttached() {
 
 
-            bool result = true;
             List<string> log;
-            
-            if(!TestDatabaseConnection(out log))
-            {
-                result = false;
-            }
-            
-            return result;
+            return TestDatabaseConnection(out log);
         }
 
         /// <summary>

@@ -134,7 +134,7 @@ namespace AirlineReservationSystem.Seating
                         // left by the designer on a box that SetSeatData did not cover is passed over.
                         if (control.Tag is Seat)
                         {
-                            Seat seat = (Seat)((PictureBox)control).Tag;
+                            Seat seat = (Seat)control.Tag;
                             // The status is read from the same Seat object the caller passed in,
                             // so the returned list holds those instances and not copies.
                             if (seat.Status == Seat.BookingStatus.Selected)
